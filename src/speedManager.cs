@@ -72,6 +72,8 @@ public class SpeedManager : MonoBehaviour
         // sets 1.5 outright, replacing any 2x or 3x.
         if(result == ShowResult.Finished)
         {
+            if (multiplier == 3f)
+                x3Text.text = "Turn on";
             multiplier = 1.5f;
         }
     }
@@ -79,6 +81,8 @@ public class SpeedManager : MonoBehaviour
     public void Toogle2xSpeed()
     {
         // Any other value, including 3 or 1.5, drops back to 1.
+        if (multiplier == 3f)
+            x3Text.text = "Turn on";
         if (multiplier == 1f)
             multiplier = 2f;
         else

@@ -1,4 +1,4 @@
-// Stand-in for Unity and Unity Ads: only what SpeedManager and the start call.
+// Stand-in for Unity and Unity Ads.
 using System.Collections.Generic;
 using System.Reflection;
 

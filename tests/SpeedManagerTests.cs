@@ -10,7 +10,8 @@ public class SpeedManagerTests
         var speed = Program.Load();
         Assert.IsTrue(speed.iapButtonx3.activeSelf);
         speed.Buy3xBoost();
-        Assert.AreEqual(3f, SpeedManager._instance.multiplier);
+        speed.Toogle2xSpeed();
+        Assert.AreEqual((1f, "Turn on"), (SpeedManager._instance.multiplier, speed.x3Text.text));
         speed = Program.Load();
         Assert.AreEqual(("Activate", true, false), (speed.x3Text.text, speed.x3ButtonActivate.activeSelf, speed.iapButtonx3.activeSelf));
         speed.OnClick3xBoost();
